@@ -1,0 +1,30 @@
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media.Animation;
+
+namespace SilverlightPrototype1Screens
+{
+    public partial class Screen_3 : UserControl
+    {
+        public Screen_3()
+        {
+            InitializeComponent();
+        }
+        
+        /// <summary>
+        /// Guarded by _contentLoaded; %20 in the URI encodes a space.
+        /// </summary>
+        public void InitializeComponent()
+        {
+            if (_contentLoaded)
+            {
+                return;
+            }
+            _contentLoaded = true;
+            Application.LoadComponent(this, new Uri("/SilverlightPrototype1.Screens;component/Screen%203.xaml", UriKind.Relative));
+
+            LayoutRoot = ((Grid)(FindName("LayoutRoot")));
+        }
+    }
+}
