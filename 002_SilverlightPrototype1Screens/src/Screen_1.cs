@@ -7,8 +7,13 @@ namespace SilverlightPrototype1Screens
 {
     public partial class Screen_1 : UserControl
     {
+        internal Grid LayoutRoot;
+
+        private bool _contentLoaded;
+
         public Screen_1()
         {
+            // Loads Screen 1.xaml; its x:Class must keep naming this class to compile.
             InitializeComponent();
         }
         

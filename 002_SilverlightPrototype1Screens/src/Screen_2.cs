@@ -7,8 +7,14 @@ namespace SilverlightPrototype1Screens
 {
     public partial class Screen_2 : UserControl
     {
+        internal Grid LayoutRoot;
+        internal VisualStateGroup VisualStateGroup;
+
+        private bool _contentLoaded;
+
         public Screen_2()
         {
+            // Without this call, LayoutRoot stays null and the screen shows nothing.
             InitializeComponent();
         }
         

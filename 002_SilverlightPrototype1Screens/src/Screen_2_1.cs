@@ -7,8 +7,13 @@ namespace SilverlightPrototype1Screens
 {
     public partial class Screen_2_1 : UserControl
     {
+        internal Grid LayoutRoot;
+
+        private bool _contentLoaded;
+
         public Screen_2_1()
         {
+            // Loads Screen 2_1.xaml; renaming this class requires updating that x:Class too.
             InitializeComponent();
         }
         

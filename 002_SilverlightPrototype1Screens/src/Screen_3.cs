@@ -7,8 +7,13 @@ namespace SilverlightPrototype1Screens
 {
     public partial class Screen_3 : UserControl
     {
+        internal Grid LayoutRoot;
+
+        private bool _contentLoaded;
+
         public Screen_3()
         {
+            // Must run before any code touches LayoutRoot, which is null until then.
             InitializeComponent();
         }
         

@@ -7,8 +7,13 @@ namespace SilverlightPrototype1Screens
 {
     public partial class Screen_4 : UserControl
     {
+        internal Grid LayoutRoot;
+
+        private bool _contentLoaded;
+
         public Screen_4()
         {
+            // Loads Screen 4.xaml; its x:Class must keep naming this class to compile.
             InitializeComponent();
         }
         

@@ -7,8 +7,30 @@ namespace SilverlightPrototype1Screens
 {
     public partial class Screen_5 : UserControl
     {
+        internal Grid LayoutRoot;
+        internal VisualStateGroup _SketchFlowAnimation_SketchFlowAnimation;
+        internal VisualState holdtimes1;
+        internal VisualState SketchFlowAnimationFrame1;
+        internal VisualState _SketchFlowAnimation_base1;
+        internal VisualState SketchFlowAnimationFrame2;
+        internal VisualState SketchFlowAnimationFrame3;
+        internal Canvas SaveDesign;
+        internal Image Background;
+        internal Button button;
+        internal Image _1;
+        internal Image _2;
+        internal Image _3;
+        internal Image _4;
+        internal Image _5;
+        internal Image _6;
+        internal Image _7;
+        internal Image _8;
+
+        private bool _contentLoaded;
+
         public Screen_5()
         {
+            // Without this call, LayoutRoot stays null and the screen shows nothing.
             InitializeComponent();
         }
         

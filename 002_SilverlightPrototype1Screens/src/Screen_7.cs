@@ -7,6 +7,10 @@ namespace SilverlightPrototype1Screens
 {
     public partial class Screen_7 : UserControl
     {
+        internal Grid LayoutRoot;
+
+        private bool _contentLoaded;
+
         public Screen_7()
         {
             InitializeComponent();

@@ -69,6 +69,16 @@ namespace DragAndReturnTargetedAction
         private Storyboard returnSB = new Storyboard(); 
 
         #endregion
+
+        /// <summary>
+        /// The element the trigger is attached to, which takes the mouse events and capture; the
+        /// base class gives it only as a DependencyObject.
+        /// </summary>
+        private new FrameworkElement AssociatedObject
+        {
+            get { return (FrameworkElement)base.AssociatedObject; }
+        }
+
         public DragAndReturnTargetedAction()
         {
             // Both animations end at zero offset, which puts the element back where its layout
