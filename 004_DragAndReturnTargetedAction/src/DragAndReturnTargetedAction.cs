@@ -182,6 +182,10 @@ namespace DragAndReturnTargetedAction
 
         void returnSB_Completed(object sender, EventArgs e)
         {
+            // The finished storyboard would hold X and Y at zero over any later drag; the
+            // transform keeps zero itself and the storyboard lets go.
+            translater.X = translater.Y = 0;
+            returnSB.Stop();
         }
 
         protected override void Invoke(object o)
