@@ -124,6 +124,13 @@ namespace DragAndReturnTargetedAction
             {
                 mouseDown = true;
 
+                // A return still playing lets go of the transform where it has got to, so this drag
+                // moves the element on from there.
+                double x = translater.X, y = translater.Y;
+                returnSB.Stop();
+                translater.X = x;
+                translater.Y = y;
+
                 //to apply the transform - if not already done
                 if (Target.RenderTransform != translater)
                 {
