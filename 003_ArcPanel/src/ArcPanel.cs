@@ -9,6 +9,7 @@ namespace ArcPanel
 	public class ArcPanel : Panel
 	{
 		private Point centerOffset;
+		private bool appeared;
 
 		public static readonly DependencyProperty AppearanceEasingFunctionProperty = DependencyProperty.Register("AppearanceEasingFunction",
 				typeof(EasingFunctionBase), typeof(ArcPanel),
@@ -93,13 +94,19 @@ namespace ArcPanel
 			Size maxDesired = new Size(0.0, 0.0);
 			int count = 0;
 
-			// Every measure pass resets each child to transparent and half scale and rebuilds the
-			// appearance storyboard. Any re-measure therefore replays the appearance animation.
+			// The first measure pass with children resets each one to transparent and half scale and
+			// builds the appearance storyboard. Later passes, on a resize or a child changing size,
+			// only measure, so the items stay in view.
 			foreach (UIElement element in Children)
 			{
 				element.Measure(availableSize);
 				maxDesired.Width = Math.Max(maxDesired.Width, element.DesiredSize.Width);
 				maxDesired.Height = Math.Max(maxDesired.Height, element.DesiredSize.Height);
+
+				if (appeared)
+				{
+					continue;
+				}
 
 				element.Opacity = 0.0;
 				// Scaling about the element's middle makes it grow in place rather than from its
@@ -154,6 +161,7 @@ namespace ArcPanel
 			maxDesired.Height = double.IsPositiveInfinity(availableSize.Height) ? maxDesired.Height : availableSize.Height;
 
 			animation.Begin();
+			appeared = appeared || count > 0;
 			return maxDesired;
 		}
 
